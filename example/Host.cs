@@ -181,13 +181,23 @@ public class Host
 
     public string State()
     {
-        var text = "scene " + scene + "\nprefs " + string.Join(" ", PlayerPrefs.All.Select(p => p.Key + "=" + p.Value));
+        var text = "scene " + scene + "\nprefs " + Prefs();
         var menu = scripts[0] as MenuManager;
         if (menu == null)
             return text;
-        var unlocked = typeof(MenuManager).GetFields().Where(f => f.FieldType == typeof(Button) && ((Button)f.GetValue(menu)).interactable);
         return text + "\nMainPanel " + On(menu.MainPanel) + ", LevelSelection " + On(menu.LevelSelection) + ", Loading " + On(menu.Loading)
-            + "; caption \"" + menu.Levelstext.text + "\"\ninteractable " + string.Join(" ", unlocked.Select(f => f.Name));
+            + "; caption \"" + menu.Levelstext.text + "\"\ninteractable " + string.Join(" ", Interactable(menu));
+    }
+
+    public static string Prefs()
+    {
+        return string.Join(" ", PlayerPrefs.All.Select(p => p.Key + "=" + p.Value));
+    }
+
+    // The names of MenuManager's level buttons that can be pressed.
+    public static IEnumerable<string> Interactable(MenuManager menu)
+    {
+        return typeof(MenuManager).GetFields().Where(f => f.FieldType == typeof(Button) && ((Button)f.GetValue(menu)).interactable).Select(f => f.Name);
     }
 
     static string On(GameObject sceneObject)

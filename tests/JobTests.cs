@@ -1,6 +1,4 @@
-using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 // One test a job of shared/JOBS.md, driven through the example's host. The engine's state is
@@ -17,11 +15,6 @@ public class JobTests
     }
 
     MenuManager Menu { get { return (MenuManager)host.scripts[0]; } }
-
-    static string Prefs()
-    {
-        return string.Join(" ", PlayerPrefs.All.Select(p => p.Key + "=" + p.Value));
-    }
 
     [Fact]
     public void MainMenuScalesItsLayoutToTheScreen()
@@ -109,8 +102,7 @@ public class JobTests
             PlayerPrefs.DeleteAll();
             host.Run("pref Level" + level + " 1");
             host.Run("wait 0.1");
-            var interactable = typeof(MenuManager).GetFields().Where(f => f.FieldType == typeof(Button) && ((Button)f.GetValue(Menu)).interactable);
-            Assert.Equal(new[] { "BL" + level }, interactable.Select(f => f.Name));
+            Assert.Equal(new[] { "BL" + level }, Host.Interactable(Menu));
         }
     }
 
@@ -151,7 +143,7 @@ public class JobTests
             host.Run("pref Level " + level);
             host.Run("enter Player");
             Assert.True(Parking.LevelDone);
-            Assert.Equal("Level=" + level + " Level" + (level + 1) + "=1", Prefs());
+            Assert.Equal("Level=" + level + " Level" + (level + 1) + "=1", Host.Prefs());
         }
     }
 
@@ -162,13 +154,13 @@ public class JobTests
         host.Run("pref Level 1");
         host.Run("scene JeepParking");
         Assert.False(Parking.LevelDone);
-        var before = Prefs();
+        var before = Host.Prefs();
         host.Run("enter Enemy");
-        Assert.Equal((false, before), (Parking.LevelDone, Prefs()));
+        Assert.Equal((false, before), (Parking.LevelDone, Host.Prefs()));
         host.Run("pref Level 24");
-        before = Prefs();
+        before = Host.Prefs();
         host.Run("enter Player");
-        Assert.Equal((true, before), (Parking.LevelDone, Prefs()));
+        Assert.Equal((true, before), (Parking.LevelDone, Host.Prefs()));
     }
 
     [Fact]
