@@ -35,14 +35,14 @@ public class MainMenu : MonoBehaviour {
     public Rect BackR;
     public GUIStyle BackS;
 
-    bool once;
+    bool settingsOpen;
     float native_width = 1280;
 	float native_height = 800;
 
 	void Start () {
 
         // Settings starts closed; the steering choice panel is drawn only once this turns true.
-        once = false;
+        settingsOpen = false;
         // Clearing "Next" means the Levels scene's MenuManager opens on its main panel rather than
         // level selection.
         PlayerPrefs.SetInt("Next",0);
@@ -63,7 +63,7 @@ public class MainMenu : MonoBehaviour {
         GUI.Box(BackR, string.Empty, BackS);
         GUI.Box(Panel, string.Empty, PanelS);
 
-        if (once == true)
+        if (settingsOpen == true)
         {
             GUI.Box(SettingsPanel, string.Empty, SettingsR);
             if (GUI.Button(Steering, string.Empty, SteeringS))
@@ -84,7 +84,7 @@ public class MainMenu : MonoBehaviour {
         if (GUI.Button(Settings, string.Empty, SettingsS))
         {
             // Nothing sets this back to false, so the panel stays open for the rest of this scene.
-            once = true;
+            settingsOpen = true;
         }
         if (GUI.Button(Play, string.Empty, PlayS))
         {
