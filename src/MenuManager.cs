@@ -90,98 +90,98 @@ public class MenuManager : MonoBehaviour {
         // shows up without reloading. A missing key reads as 0, which leaves the button locked;
         // level 1 has no flag and no check.
         if (PlayerPrefs.GetInt("Level2") == 1)
-			BL2.GetComponent<Button> ().interactable = true;
+			BL2.interactable = true;
 		else
-			BL2.GetComponent<Button> ().interactable = false;
+			BL2.interactable = false;
 		if (PlayerPrefs.GetInt ("Level3") == 1)
-			BL3.GetComponent<Button> ().interactable = true;
+			BL3.interactable = true;
 		else
-			BL3.GetComponent<Button> ().interactable = false;
+			BL3.interactable = false;
 		if (PlayerPrefs.GetInt ("Level4") == 1)
-			BL4.GetComponent<Button> ().interactable = true;
+			BL4.interactable = true;
 		else
-			BL4.GetComponent<Button> ().interactable = false;
+			BL4.interactable = false;
 		if (PlayerPrefs.GetInt ("Level5") == 1)
-			BL5.GetComponent<Button> ().interactable = true;
+			BL5.interactable = true;
 		else
-			BL5.GetComponent<Button> ().interactable = false;	
+			BL5.interactable = false;	
 		if (PlayerPrefs.GetInt ("Level6") == 1)
-			BL6.GetComponent<Button> ().interactable = true;
+			BL6.interactable = true;
 		else
-			BL6.GetComponent<Button> ().interactable = false;
+			BL6.interactable = false;
 		if (PlayerPrefs.GetInt ("Level7") == 1)
-			BL7.GetComponent<Button> ().interactable = true;
+			BL7.interactable = true;
 		else
-			BL7.GetComponent<Button> ().interactable = false;	
+			BL7.interactable = false;	
 		if (PlayerPrefs.GetInt ("Level8") == 1)
-			BL8.GetComponent<Button> ().interactable = true;
+			BL8.interactable = true;
 		else
-			BL8.GetComponent<Button> ().interactable = false;
+			BL8.interactable = false;
 		if (PlayerPrefs.GetInt ("Level9") == 1)
-			BL9.GetComponent<Button> ().interactable = true;
+			BL9.interactable = true;
 		else
-			BL9.GetComponent<Button> ().interactable = false;
+			BL9.interactable = false;
 		if (PlayerPrefs.GetInt ("Level10") == 1)
-			BL10.GetComponent<Button> ().interactable = true;
+			BL10.interactable = true;
 		else
-			BL10.GetComponent<Button> ().interactable = false;
+			BL10.interactable = false;
 		if (PlayerPrefs.GetInt ("Level11") == 1)
-			BL11.GetComponent<Button> ().interactable = true;
+			BL11.interactable = true;
 		else
-			BL11.GetComponent<Button> ().interactable = false;	
+			BL11.interactable = false;	
 		if (PlayerPrefs.GetInt ("Level12") == 1)
-			BL12.GetComponent<Button> ().interactable = true;
+			BL12.interactable = true;
 		else
-			BL12.GetComponent<Button> ().interactable = false;
+			BL12.interactable = false;
 		if (PlayerPrefs.GetInt ("Level13") == 1)
-			BL13.GetComponent<Button> ().interactable = true;
+			BL13.interactable = true;
 		else
-			BL13.GetComponent<Button> ().interactable = false;	
+			BL13.interactable = false;	
 		if (PlayerPrefs.GetInt ("Level14") == 1)
-			BL14.GetComponent<Button> ().interactable = true;
+			BL14.interactable = true;
 		else
-			BL14.GetComponent<Button> ().interactable = false;
+			BL14.interactable = false;
 
 		if (PlayerPrefs.GetInt ("Level15") == 1)
-			BL15.GetComponent<Button> ().interactable = true;
+			BL15.interactable = true;
 		else
-			BL15.GetComponent<Button> ().interactable = false;
+			BL15.interactable = false;
 		if (PlayerPrefs.GetInt ("Level16") == 1)
-			BL16.GetComponent<Button> ().interactable = true;
+			BL16.interactable = true;
 		else
-			BL16.GetComponent<Button> ().interactable = false;	
+			BL16.interactable = false;	
 		if (PlayerPrefs.GetInt ("Level17") == 1)
-			BL17.GetComponent<Button> ().interactable = true;
+			BL17.interactable = true;
 		else
-			BL17.GetComponent<Button> ().interactable = false;
+			BL17.interactable = false;
 		if (PlayerPrefs.GetInt ("Level18") == 1)
-			BL18.GetComponent<Button> ().interactable = true;
+			BL18.interactable = true;
 		else
-			BL18.GetComponent<Button> ().interactable = false;	
+			BL18.interactable = false;	
 		if (PlayerPrefs.GetInt ("Level19") == 1)
-			BL19.GetComponent<Button> ().interactable = true;
+			BL19.interactable = true;
 		else
-			BL19.GetComponent<Button> ().interactable = false;
+			BL19.interactable = false;
 		if (PlayerPrefs.GetInt ("Level20") == 1)
-			BL20.GetComponent<Button> ().interactable = true;
+			BL20.interactable = true;
 		else
-			BL20.GetComponent<Button> ().interactable = false;	
+			BL20.interactable = false;	
 		if (PlayerPrefs.GetInt ("Level21") == 1)
-			BL21.GetComponent<Button> ().interactable = true;
+			BL21.interactable = true;
 		else
-			BL21.GetComponent<Button> ().interactable = false;
+			BL21.interactable = false;
 		if (PlayerPrefs.GetInt ("Level22") == 1)
-			BL22.GetComponent<Button> ().interactable = true;
+			BL22.interactable = true;
 		else
-			BL22.GetComponent<Button> ().interactable = false;	
+			BL22.interactable = false;	
 		if (PlayerPrefs.GetInt ("Level23") == 1)
-			BL23.GetComponent<Button> ().interactable = true;
+			BL23.interactable = true;
 		else
-			BL23.GetComponent<Button> ().interactable = false;
+			BL23.interactable = false;
 		if (PlayerPrefs.GetInt ("Level24") == 1)
-			BL24.GetComponent<Button> ().interactable = true;
+			BL24.interactable = true;
 		else
-			BL24.GetComponent<Button> ().interactable = false;
+			BL24.interactable = false;
 	}
 
 	public void Play()
@@ -239,7 +239,7 @@ public class MenuManager : MonoBehaviour {
         PlayerPrefs.SetInt("Level", 1);
         Loading.SetActive(true);	
         // The caption shows on the loading screen during the 5-second countdown.
-        Levelstext.GetComponent<Text>().text = "Level 1";
+        Levelstext.text = "Level 1";
         TimerBool = true;
     }
 
@@ -255,7 +255,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 2);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 2";
+            Levelstext.text = "Level 2";
             TimerBool = true;
         }
             
@@ -269,7 +269,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 3);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 3";
+            Levelstext.text = "Level 3";
             TimerBool = true;
         }
             
@@ -282,7 +282,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 4);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 4";
+            Levelstext.text = "Level 4";
             TimerBool = true;
         }
     }
@@ -293,7 +293,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 5);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 5";
+            Levelstext.text = "Level 5";
             TimerBool = true;
         }
     }
@@ -305,7 +305,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 6);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 6";
+            Levelstext.text = "Level 6";
             TimerBool = true;
         }
     }
@@ -316,7 +316,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 7);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 7";
+            Levelstext.text = "Level 7";
             TimerBool = true;
         }
     }
@@ -327,7 +327,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 8);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 8";
+            Levelstext.text = "Level 8";
             TimerBool = true;
         }
     }
@@ -338,7 +338,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 9);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 9";
+            Levelstext.text = "Level 9";
             TimerBool = true;
         }
     }
@@ -349,7 +349,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 10);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 10";
+            Levelstext.text = "Level 10";
             TimerBool = true;
         }
     }
@@ -360,7 +360,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 11);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 11";
+            Levelstext.text = "Level 11";
             TimerBool = true;
         }
     }
@@ -372,7 +372,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 12);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 12";
+            Levelstext.text = "Level 12";
             TimerBool = true;
         }
     }
@@ -384,7 +384,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 13);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 13";
+            Levelstext.text = "Level 13";
             TimerBool = true;
         }
     }
@@ -395,7 +395,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 14);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 14";
+            Levelstext.text = "Level 14";
             TimerBool = true;
         }
     }
@@ -406,7 +406,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 15);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 15";
+            Levelstext.text = "Level 15";
             TimerBool = true;
         }
     }
@@ -417,7 +417,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 16);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 16";
+            Levelstext.text = "Level 16";
             TimerBool = true;
         }
     }
@@ -428,7 +428,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 17);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 17";
+            Levelstext.text = "Level 17";
             TimerBool = true;
         }
     }
@@ -439,7 +439,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 18);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 18";
+            Levelstext.text = "Level 18";
             TimerBool = true;
         }
     }
@@ -450,7 +450,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 19);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 19";
+            Levelstext.text = "Level 19";
             TimerBool = true;
         }
     }
@@ -461,7 +461,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 20);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 20";
+            Levelstext.text = "Level 20";
             TimerBool = true;
         }
     }
@@ -472,7 +472,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 21);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 21";
+            Levelstext.text = "Level 21";
             TimerBool = true;
         }
     }
@@ -483,7 +483,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 22);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 22";
+            Levelstext.text = "Level 22";
             TimerBool = true;
         }
     }
@@ -494,7 +494,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 23);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 23";
+            Levelstext.text = "Level 23";
             TimerBool = true;
         }
     }
@@ -505,7 +505,7 @@ public class MenuManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Level", 24);
             Loading.SetActive(true);
-            Levelstext.GetComponent<Text>().text = "Level 24";
+            Levelstext.text = "Level 24";
             TimerBool = true;
         }
     }

@@ -9,12 +9,6 @@ namespace UnityEngine
     public class Component
     {
         public GameObject gameObject;
-
-        // Every component here stands alone on its object, so the only component found is this one.
-        public T GetComponent<T>()
-        {
-            return this is T self ? self : default(T);
-        }
     }
 
     public class MonoBehaviour : Component
